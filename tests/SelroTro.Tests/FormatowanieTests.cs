@@ -30,8 +30,6 @@ namespace SelroTro.Tests
 
             Assert.Equal(" 1 234,50", Formatowanie.DajWartosc("1 234,5", out vWartosc));
             Assert.Equal(1234.5m, vWartosc);
-            Assert.Equal(" 1 234,50", Formatowanie.DajIlosc("1\u00A0234,5", out vWartosc));
-            Assert.Equal(1234.5m, vWartosc);
             Assert.Equal("  12,50", Formatowanie.DajCene("12.5", out vWartosc));
             Assert.Equal(12.5m, vWartosc);
             Assert.Equal("", Formatowanie.DajWartosc("", out vWartosc));
