@@ -257,9 +257,8 @@ namespace SelroTro.Definicje
                         break;
                 }
             }
-            string sout = new string(ch_PL);
 
-            return sout;
+            return new string(ch_PL);
         }
         #endregion Teksty
     }
